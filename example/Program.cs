@@ -55,13 +55,11 @@ Frame("Drag the product: finger down", new Touch(new Vector2(980, 540), TouchPha
 Frame("Finger moved", new Touch(new Vector2(1180, 640), TouchPhase.Moved));
 Frame("Finger up", new Touch(new Vector2(1180, 640), TouchPhase.Ended));
 Console.WriteLine("Product stands at " + product.transform.position);
-Console.WriteLine("-- On_Description");
 buttons.On_Description();
-Player.Frame();
+Frame("On_Description");
 ShowIcons();
-Console.WriteLine("-- On_Close");
 buttons.On_Close();
-Player.Frame();
+Frame("On_Close");
 ShowIcons();
 Console.WriteLine("-- Buy_Sunglass and Video_Sunglass");
 links.Buy_Sunglass();
