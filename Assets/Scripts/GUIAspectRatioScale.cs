@@ -23,7 +23,7 @@ public class GUIAspectRatioScale : MonoBehaviour {
 	void SetScale () {
 		// Example: 1920x1080 gives 1.78, so y scale 0.1 becomes 0.178, keeping the texture square
 		// on screen.
-		widthHeightRatio = (float)Screen.width / (float)Screen.height;
+		widthHeightRatio = (float)Screen.width / Screen.height;
 		
 		//This sets the scale based on original aspect ratio of texture compared to width to height ratio of screen
 		myTrans.localScale = new Vector3(scaleOnRatio1.x, widthHeightRatio * scaleOnRatio1.y, 1.0f);
